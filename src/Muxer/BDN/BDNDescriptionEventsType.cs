@@ -1,0 +1,17 @@
+namespace Muxer.BDN {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public enum BDNDescriptionEventsType {
+        
+        /// <remarks/>
+        Graphic,
+        
+        /// <remarks/>
+        Text,
+    }
+}

@@ -1,0 +1,81 @@
+using Muxer.ClipInfo;
+using Muxer.Playlist;
+using Muxer.Project;
+using System;
+using System.Runtime.CompilerServices;
+
+namespace Muxer.TransportStream
+{
+	/// <summary>
+	/// Wraps DTS frames as transport-stream audio.
+	/// </summary>
+	public class DtsMediaStream : MediaStream
+	{
+        #region implemented abstract members of MediaStream
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override UInt16 GetPID()
+        {
+			// PID is 0x1100 plus the low five bits of stream_number for primary audio, 0x1A00 plus
+			// them for secondary; stream 3 gives 0x1103 or 0x1A03, and 33 wraps to 0x1101.
+			if(is_primary) return (UInt16)(0x1100 | (stream_number&0x1F));
+    		else return (UInt16)(0x1A00 | (stream_number&0x1F));
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override byte GetDefaultPriority()
+        {
+            return 1;
+        }
+        #endregion
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public DtsMediaStream (UInt32 presentationStartTime, MediaStreamInfo mediaStreamInfo, bool isPrimary, ClipItem clipItem, byte streamNumber) : base (presentationStartTime, mediaStreamInfo, isPrimary, clipItem, streamNumber)
+		{
+            ((AudioStreamInfo)mediaStreamInfo).AudioStreamInfo_();
+		}
+
+        #region implemented abstract members of MediaStream
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override byte[] NextBuffer(out Int64 PTS, out Int64 frameSize)
+        {
+            PTS = -1;
+            frameSize = nextMomItem.size;
+            Int64 datapos_fix = 0;
+            if (nextMomItem.IsLastLine)
+            {
+                // The last line carries no payload, so it only closes out the stream with the
+                // offset PTS and returns null to end reading.
+                LastPacket((UInt32)(nextMomItem.pts + PTS_DTS_offset));
+                mms.Close();
+                return null;
+            }
+            datapos_fix = nextMomItem.size;
+            // Only the main stream reports a real PTS to the caller; others give -1.
+            PTS = isMain ? nextMomItem.pts + PTS_DTS_offset : -1;
+				// The PES header uses stream id 0xFD with the PTS and payload size; the same
+				// offset PTS also goes to LastPacket, so a change here must match there.
+				PES_packet PES_packet_ = new PES_packet(0xfd, (UInt32)(nextMomItem.pts + PTS_DTS_offset), 0, false, (int)datapos_fix, 0x71);
+            byte[] PES_packetArr = PES_packet_.ToArray();
+            int PES_packetArrLen = PES_packetArr.Length;
+            // The buffer holds the PES header followed by exactly one frame; for a 20-byte header
+            // and 768-byte frame it is 788 bytes.
+            byte[] dataEx = new byte[PES_packetArrLen + datapos_fix];
+            Array.Copy(PES_packetArr, dataEx, PES_packetArrLen);
+            // The frame is read straight after the header, and the position advances by the bytes
+            // actually read.
+            m_InFilePosition += mms.Read(dataEx, PES_packetArrLen, (int)datapos_fix);
+            return dataEx;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override streams_in_ps GetClipInfo_streams_in_ps()
+        {
+            return ((AudioStreamInfo)mediaStreamInfo).GetClipInfo_streams_in_ps(GetPID(), ((AudioClipItem)clipItem).language);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override MoviePlayListFileMPLSPlayListPlayItemSTN_tableStream_attributes GetPlayListStreamAttributes()
+        {
+            return ((AudioStreamInfo)mediaStreamInfo).GetPlayListStreamAttributes(((AudioClipItem)clipItem).language);
+        }
+        #endregion
+	}
+}

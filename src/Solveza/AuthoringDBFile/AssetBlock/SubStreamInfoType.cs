@@ -1,0 +1,19 @@
+using System.Xml.Serialization;
+using System.Runtime.CompilerServices;
+
+namespace Solveza.AuthoringDBFile.AssetBlock
+{
+	/// <summary>
+	/// Extra stream details, serialized with their field names as elements.
+	/// </summary>
+	public class SubStreamInfoType
+	{
+		public int SubFrameSize;
+		public int SubAcmod;
+		public int SubChannelMap;
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public SubStreamInfoType() 
+		{
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using System.Xml.Serialization;
+using System.Runtime.CompilerServices;
+
+namespace Solveza.AuthoringDBFile.PGIGTextSTBlock
+{
+	/// <summary>
+	/// Holds the dialog regions of a block; Connect ties the last one to a subtitle.
+	/// </summary>
+	public class DialogRegion_BlockType
+	{
+		[XmlElement("DialogRegion")]
+		public DialogRegionType[] DialogRegion;
+		[MethodImpl(MethodImplOptions.NoInlining)]	
+		public void Connect(int regionSubtitleID)
+		{
+			if(DialogRegion == null)
+				return;
+			if(DialogRegion.Length == 0)
+				return;
+
+			// Only the final region is linked; a null or empty array makes Connect do nothing.
+			DialogRegion[DialogRegion.Length-1].RegionSubtitleIDRef = regionSubtitleID;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public DialogRegion_BlockType() 
+		{
+		}
+	}
+}
