@@ -99,9 +99,9 @@ namespace Muxer.BdcCompiler
 			int lineStart = 0;
 			bool canBeLabel = true;
 
-			// The loop body advances pos itself, so the for-increment skips one extra character
-			// after each case; cases set pos to one before the next position to examine.
-			for (pos = 0; pos < value.Length; pos++)
+			// The loop body advances pos itself; every case leaves pos on the next position to
+			// examine.
+			for (pos = 0; pos < value.Length; )
 			{
 				switch (value[pos])
 				{
@@ -144,8 +144,7 @@ namespace Muxer.BdcCompiler
 									if (pos < value.Length - 3)
 									{
 										// IndexOf returns the '*' of the closer; the increments
-										// here, in the case and in the loop step past both closing
-										// characters.
+										// here and in the case step past both closing characters.
 										pos = value.IndexOf("*/", pos + 2);
 										if (pos == -1)
 											pos = value.Length - 1;

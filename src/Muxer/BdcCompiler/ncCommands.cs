@@ -58,13 +58,9 @@ namespace Muxer.BdcCompiler
 
     class ncBC : ncCompare
     {
-        /// <summary>
-        /// ncBC returns "&lt;", the same symbol as ncLT, so both compare commands report with the
-        /// same symbol text.
-        /// </summary>
         protected override string GetCompareSymbol()
         {            
-            return "<";
+            return "&";
         }
     }
 

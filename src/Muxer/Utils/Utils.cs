@@ -1,10 +1,6 @@
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using Solveza.AuthoringDBFile.BDMENU2BlockFile;
 using Solveza.AuthoringDBFile.MetadataSceneInfo;
-using Solveza.AuthoringDBFile.ExtensionDataBlock;
-using Solveza.AuthoringDBFile.SeamlessConcatenation;
-using Solveza.AuthoringDBFile.MenuObjectManagementBlock;
 using Solveza.AuthoringDBFile.CPCMFBlock;
 using Solveza.AuthoringDBFile;
 using System.Xml.Serialization;

@@ -1,0 +1,8 @@
+namespace Solveza.AuthoringDBFile.ClipInfoBlock
+{
+    /// <summary>
+    /// Nothing reads the stream times, so the type carries no fields.
+    /// </summary>
+    public struct StreamTimeInfoType {
+    }
+}
