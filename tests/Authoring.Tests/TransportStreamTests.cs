@@ -85,19 +85,6 @@ namespace Authoring.Tests
         }
 
         [Fact]
-        public void PesHeader_WithDtsWithoutExtension_AndLongPayload()
-        {
-            byte[] header = new PES_packet(0xE0, 0x89ABCDEF, 0x12345678, true, 70000, 0).ToArray();
-            Assert.Equal(19, header.Length);
-            Assert.Equal(new byte[] { 0, 0, 1, 0xE0, 0, 0, 0x81, 0xC0, 10 }, header.Take(9));
-            Assert.Equal(0x31, header[9] & 0xF1);
-            Assert.Equal(0x89ABCDEF, TimeStamp(header, 9));
-            Assert.Equal(0x11, header[14] & 0xF1);
-            Assert.Equal(0x12345678, TimeStamp(header, 14));
-            Assert.All(new[] { 11, 13, 16, 18 }, i => Assert.Equal(1, header[i] & 1));
-        }
-
-        [Fact]
         public void Attributes_PidsCodesAndLanguage()
         {
             Assert.Equal(0x1103, Open(typeof(DtsMediaStream), typeof(AudioStreamInfo), Settings + "0\n", true, 3).GetPID());

@@ -50,22 +50,19 @@ namespace Demuxer.GraphicStream
             return Trace.ToArray();
         }
 
-        private UInt32 Value1()
-        {
-            if (GPR1_Idx != -1)
-                return RF.GetValueGPR(GPR1_Idx);
-            if (PSR1_Idx != -1)
-                return RF.GetValuePSR(PSR1_Idx);
-            return (UInt32)Operand1;
-        }
+        private UInt32 Value1() { return Value(GPR1_Idx, PSR1_Idx, Operand1); }
+        private UInt32 Value2() { return Value(GPR2_Idx, PSR2_Idx, Operand2); }
 
-        private UInt32 Value2()
+        /// <summary>
+        /// An operand's value: the GPR it names, else the PSR it names, else the immediate.
+        /// </summary>
+        private UInt32 Value(int GPR_Idx, int PSR_Idx, int Operand)
         {
-            if (GPR2_Idx != -1)
-                return RF.GetValueGPR(GPR2_Idx);
-            if (PSR2_Idx != -1)
-                return RF.GetValuePSR(PSR2_Idx);
-            return (UInt32)Operand2;
+            if (GPR_Idx != -1)
+                return RF.GetValueGPR(GPR_Idx);
+            if (PSR_Idx != -1)
+                return RF.GetValuePSR(PSR_Idx);
+            return (UInt32)Operand;
         }
 
         /// <summary>
