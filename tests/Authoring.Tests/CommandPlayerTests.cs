@@ -33,6 +33,7 @@ namespace Authoring.Tests
             Assert.Equal("GoTo Line = 4", new Command(GoTo, 4, 0).ToString());
             Assert.Equal("SetButtonPage - btn_id = 3, button_color = 1", new Command(0x51C00003, 3, 1).ToString());
             Assert.Equal("SetButtonPage - button_color = 2", new Command(0x51400003, 0, 2).ToString());
+            Assert.Equal("SetButton - SetButton_IMM - btn_id = 9", new Command(0x31800004, 9, 0).ToString());
             Assert.Equal("Set_All_Streams: OpSPSN = 3, OpSECN = 5, OpPIP = 1, OpPNSN = 2, OpUO = 1",
                 new Command(0x51000001, 0x00034005, 0x00020001).ToString());
             Assert.Equal("Set_IGSN_and_PIP_S: OpPIP = 1, OpPNSN = 2", new Command(0x51400001, 0, 0x00020001).ToString());
@@ -52,7 +53,7 @@ namespace Authoring.Tests
                 MoveGprImm, 4, 42,              // 7: GPR4 = 42
                 0x51C00001, 0x00034005, 0x00020001, // 8: SetStream
                 0x51C00003, 3, 1,               // 9: SetButtonPage
-                0x31800004, 4, 0,               // 10: EnableButton, button in GPR4
+                0x31000004, 4, 0,               // 10: EnableButton, button in GPR4
                 CmpGprImm | 0x200, 0, 17,       // 11: GPR0 == 17 is true: 12 runs
                 MoveGprImm, 5, 1,               // 12
                 MoveGprImm & ~0x400000u, 6, 0x80000001); // 13: GPR6 = PSR1

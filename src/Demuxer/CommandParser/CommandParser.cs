@@ -588,9 +588,9 @@ internal static class CommandParser {
                         if (Cmd.SetOption == 0x04) {
                             Res = @"SetButton";
 
-                            // The btn_id here is an immediate value; true tells EnableButton to
-                            // use it as given.
-                            if (Cmd.CommandCode == 0x31000004) {
+                            // The I-flag (bit 23) is set, so btn_id here is an immediate value;
+                            // true tells EnableButton to use it as given.
+                            if (Cmd.CommandCode == 0x31800004) {
                                 Int32 OpCode1 = (Int32)(Cmd.Operand1 & 0xfff);
 
                                 Res = Res + @" - SetButton_IMM - btn_id = " + OpCode1;
@@ -600,9 +600,9 @@ internal static class CommandParser {
                                 }
                             }
 
-                            // Here the operand is a register number, shown as x; false tells
-                            // EnableButton it is not an immediate value.
-                            if (Cmd.CommandCode == 0x31800004) {
+                            // With the I-flag clear the operand is a register number, shown as
+                            // x; false tells EnableButton it is not an immediate value.
+                            if (Cmd.CommandCode == 0x31000004) {
                                 Int32 OpCode2 = (Int32)(Cmd.Operand1 & 0xffff);
 
                                 Res = Res + @" - SetButton_GRx - x = " + OpCode2;

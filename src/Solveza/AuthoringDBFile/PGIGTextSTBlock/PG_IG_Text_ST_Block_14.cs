@@ -39,9 +39,8 @@ namespace Solveza.AuthoringDBFile.PGIGTextSTBlock
 		/// <param name="idDisplaySet"></param>
 		public void AddDisplaySet(int idDisplaySet)
 		{
-			// DisplaySetIDList must already be assigned; only the inner array is created on
-			// demand, so an epoch built by either constructor throws here until the list object is
-			// set.
+			// DisplaySetIDList is a struct, so it always exists; only the inner array is created on
+			// demand.
 			if(this.DisplaySetIDList.DisplaySetIDRef == null)
 			{
 				this.DisplaySetIDList.DisplaySetIDRef = new int[0];
@@ -90,9 +89,8 @@ namespace Solveza.AuthoringDBFile.PGIGTextSTBlock
 		}
 		public void AddDisplaySet(int idDisplaySet)
 		{
-			// Unlike the IG epoch, a null DisplaySetIDRef is not replaced by an empty array first,
-			// and DisplaySetIDList itself must already be set, since neither constructor creates
-			// it.
+			// Unlike the IG epoch, a null DisplaySetIDRef is not replaced by an empty array first;
+			// AddToList makes it. DisplaySetIDList is a struct, so it always exists.
 			DVDtoBD.Utils.ArrayUtils.AddToList(ref this.DisplaySetIDList.DisplaySetIDRef, idDisplaySet);
 		}
 		/// <summary>
@@ -216,9 +214,8 @@ namespace Solveza.AuthoringDBFile.PGIGTextSTBlock
 			this.ParentObjectID = idEpoch;
 			this.PaletteIDRef = idPalette;
 			this.PageIDRef = idPage;
-			// CompositionObjectIDList is never created by the constructors, so it must be assigned
-			// before Connect is called; the palette and page are single references that are
-			// overwritten, while compositions accumulate.
+			// CompositionObjectIDList is a struct, so it always exists; the palette and page are
+			// single references that are overwritten, while compositions accumulate.
 			DVDtoBD.Utils.ArrayUtils.AddToList(ref this.CompositionObjectIDList.CompositionObjectIDRef, idComposition);
 		}
 	}
