@@ -1,11 +1,9 @@
 using System;
-using System.Runtime.CompilerServices;
 
 using Demuxer.GraphicStream;
 
 namespace Demuxer.CommandParser {
 internal static class CommandParser {
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public static Int32 GetRegisterNumber(Int64 Operand) {
         // Keeps the low 12 bits of the operand as the register number (0 to 4095). For example,
         // 0x80000005 gives 5.
@@ -14,7 +12,6 @@ internal static class CommandParser {
         return RegNum;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public static Int32 GetRegFlag(Int64 Operand) {
         // Bit 31 picks the register file: 0 means a general purpose register and 1 means a
         // playback setting register. For example, 0x80000005 gives 1.
@@ -27,7 +24,6 @@ internal static class CommandParser {
     /// Appends both operands to Res as text and returns the extended string. When a player is
     /// given, it also loads the player's operand slots, which the Cmp_ and Set_ calls then read.
     /// </summary>
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public static String ParseOperands(
                         Command Cmd, String Res, VirtualCommandPlayer VCP) {
 
@@ -113,7 +109,6 @@ internal static class CommandParser {
     /// button_color are present and how they are read. A value of -1 passed to SetButtonPage means
     /// that field is not given.
     /// </summary>
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private static String ParseCommand_SetButtonPage(Command Cmd, VirtualCommandPlayer VCP) {
         String Res = @"";
 
@@ -177,7 +172,6 @@ internal static class CommandParser {
     /// Each stream field starts at -1. A field the matched command code does not carry stays -1
     /// when passed to SetStream, and an unmatched code passes all -1 with an empty description.
     /// </summary>
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private static String ParseCommand_SetStream(Command Cmd, VirtualCommandPlayer VCP) {
         String Res = @"";
 
@@ -284,7 +278,6 @@ internal static class CommandParser {
     /// on the player. Combinations that are not recognised return an empty string and leave the
     /// player untouched.
     /// </summary>
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public static String ParseCommand(Command Cmd, VirtualCommandPlayer VCP) {
         String Res = @"";    
 

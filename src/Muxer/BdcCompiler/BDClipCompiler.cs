@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System.Text;
 
 namespace Muxer.BdcCompiler
@@ -8,7 +7,6 @@ namespace Muxer.BdcCompiler
 	#region helpers
 	internal static class SourceToTokensParser
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void AddToken(string source, int startIndex, int length, int LineNumber, int LineStartPosition,
 			List<LineTokens> tokensList, LineTokens tokens, ref bool canBeLabel, List<HDMVCompiler.CompileError> errors,
 			Dictionary<string, int> labels)
@@ -68,7 +66,6 @@ namespace Muxer.BdcCompiler
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static string TokensToString(LineTokens[] tokens)
 		{
 			var ret = new StringBuilder();
@@ -84,7 +81,6 @@ namespace Muxer.BdcCompiler
 		/// <summary>
 		/// Performs compiler first pass - makes StringTokens
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static LineTokens[] Parse(string value, List<HDMVCompiler.CompileError> errors, out Dictionary<string, int> labels)
 		{
 			labels = new Dictionary<string, int>();
@@ -243,7 +239,6 @@ namespace Muxer.BdcCompiler
 		/// <summary>
 		///     Performs compiler second pass - makes Commands
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static HDMVCommand[] ParseCommands(LineTokens[] tokens, Dictionary<string, int> Labels, List<HDMVCompiler.CompileError> errors)
 		{
 			var commands = new List<HDMVCommand>();

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using Muxer.ClipInfo;
 using Muxer.Playlist;
 namespace Muxer.TransportStream
@@ -9,7 +8,6 @@ namespace Muxer.TransportStream
 		{
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override HDMV_descriptor[] GetHDMVDescriptors()
 		{
 			// These DTS variants carry no HDMV descriptors, so an empty array is returned rather
@@ -23,7 +21,6 @@ namespace Muxer.TransportStream
 		{
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override HDMV_descriptor[] GetHDMVDescriptors()
 		{
 			return new HDMV_descriptor[0];
@@ -35,7 +32,6 @@ namespace Muxer.TransportStream
 		{
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override HDMV_descriptor[] GetHDMVDescriptors()
 		{
 			return new HDMV_descriptor[0];
@@ -51,7 +47,6 @@ namespace Muxer.TransportStream
 		{
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override streams_in_ps GetClipInfo_streams_in_ps(ushort PID)
 		{
 			// Only the PID and coding type are filled in here; a language code is set only by the
@@ -66,7 +61,6 @@ namespace Muxer.TransportStream
 			};
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public streams_in_ps GetClipInfo_streams_in_ps(ushort PID, string language_code)
 		{
 			streams_in_ps clipInfo_streams_in_ps = GetClipInfo_streams_in_ps(PID);
@@ -77,7 +71,6 @@ namespace Muxer.TransportStream
 			return clipInfo_streams_in_ps;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override MoviePlayListFileMPLSPlayListPlayItemSTN_tableStream_attributes GetPlayListStreamAttributes()
 		{
 			MoviePlayListFileMPLSPlayListPlayItemSTN_tableStream_attributes result = new MoviePlayListFileMPLSPlayListPlayItemSTN_tableStream_attributes
@@ -87,7 +80,6 @@ namespace Muxer.TransportStream
 			return result;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public MoviePlayListFileMPLSPlayListPlayItemSTN_tableStream_attributes GetPlayListStreamAttributes(string language_code)
 		{
 			MoviePlayListFileMPLSPlayListPlayItemSTN_tableStream_attributes playListStreamAttributes = GetPlayListStreamAttributes();
@@ -97,7 +89,6 @@ namespace Muxer.TransportStream
 			return playListStreamAttributes;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override HDMV_descriptor[] GetHDMVDescriptors()
 		{
 			HDMV_descriptor[] result = new HDMV_descriptor[0];

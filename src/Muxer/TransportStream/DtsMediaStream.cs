@@ -2,7 +2,6 @@ using Muxer.ClipInfo;
 using Muxer.Playlist;
 using Muxer.Project;
 using System;
-using System.Runtime.CompilerServices;
 
 namespace Muxer.TransportStream
 {
@@ -12,7 +11,6 @@ namespace Muxer.TransportStream
 	public class DtsMediaStream : MediaStream
 	{
         #region implemented abstract members of MediaStream
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override UInt16 GetPID()
         {
 			// PID is 0x1100 plus the low five bits of stream_number for primary audio, 0x1A00 plus
@@ -20,21 +18,18 @@ namespace Muxer.TransportStream
 			if(is_primary) return (UInt16)(0x1100 | (stream_number&0x1F));
     		else return (UInt16)(0x1A00 | (stream_number&0x1F));
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override byte GetDefaultPriority()
         {
             return 1;
         }
         #endregion
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DtsMediaStream (UInt32 presentationStartTime, MediaStreamInfo mediaStreamInfo, bool isPrimary, ClipItem clipItem, byte streamNumber) : base (presentationStartTime, mediaStreamInfo, isPrimary, clipItem, streamNumber)
 		{
             ((AudioStreamInfo)mediaStreamInfo).AudioStreamInfo_();
 		}
 
         #region implemented abstract members of MediaStream
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override byte[] NextBuffer(out Int64 PTS, out Int64 frameSize)
         {
             PTS = -1;
@@ -65,13 +60,11 @@ namespace Muxer.TransportStream
             m_InFilePosition += mms.Read(dataEx, PES_packetArrLen, (int)datapos_fix);
             return dataEx;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override streams_in_ps GetClipInfo_streams_in_ps()
         {
             return ((AudioStreamInfo)mediaStreamInfo).GetClipInfo_streams_in_ps(GetPID(), ((AudioClipItem)clipItem).language);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override MoviePlayListFileMPLSPlayListPlayItemSTN_tableStream_attributes GetPlayListStreamAttributes()
         {
             return ((AudioStreamInfo)mediaStreamInfo).GetPlayListStreamAttributes(((AudioClipItem)clipItem).language);

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 using DVDtoBD.Utils;
 
 namespace Solveza.AuthoringDBFile.AACSInfoBlock
@@ -18,7 +17,6 @@ namespace Solveza.AuthoringDBFile.AACSInfoBlock
         /// Keeps ClipID free of duplicates: adding a number already in the list does nothing, so
         /// calling Add twice with the same clip is harmless.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Add(int clipID)
         {
             Boolean temp0 = !ArrayUtils.IsInList(ClipID, clipID);
@@ -33,7 +31,6 @@ namespace Solveza.AuthoringDBFile.AACSInfoBlock
     {
         public AACSInfoType AACSInfo;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public AACSInfoBlockType()
         {
             // The certificate list is made to hold exactly one entry.

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using System.Runtime.CompilerServices;
 
 namespace Solveza.AuthoringDBFile.AssetBlock
 {
@@ -27,7 +26,6 @@ namespace Solveza.AuthoringDBFile.AssetBlock
 		/// </summary>
 		public MLPStreamInfoType MLPStreamInfo;
 		public SubStreamInfoType SubStreamInfo;
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public AC3InfoType() 
 		{
 		}

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using System.Runtime.CompilerServices;
 
 namespace Solveza.AuthoringDBFile.AssetBlock
 {
@@ -16,7 +15,6 @@ namespace Solveza.AuthoringDBFile.AssetBlock
 		/// Left null by the constructor; it is filled only when the file holds a DTSHDInfo element.
 		/// </summary>
 		public DTSHDInfoType DTSHDInfo;
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DTSInfoType() 
 		{
 		}

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using System.Runtime.CompilerServices;
 
 namespace Solveza.AuthoringDBFile.AssetBlock
 {
@@ -13,7 +12,6 @@ namespace Solveza.AuthoringDBFile.AssetBlock
 		public int SubSamplingFrequencyCode;
 		public int SubNumberOfSubStreams;
 		public int SubChannelAssignmentCode;
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public MLPStreamInfoType() 
 		{
 		}

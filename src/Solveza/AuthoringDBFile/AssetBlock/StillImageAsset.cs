@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 
 namespace Solveza.AuthoringDBFile.AssetBlock
@@ -14,7 +13,6 @@ namespace Solveza.AuthoringDBFile.AssetBlock
 		[DefaultValue (0)]
 		public int OrigImageID;
 
-		[MethodImpl (MethodImplOptions.NoInlining)]
 		public OdsInfoType ()
 		{
 		}
@@ -24,7 +22,6 @@ namespace Solveza.AuthoringDBFile.AssetBlock
 	{
 		public uint OrigImageID;
 
-		[MethodImpl (MethodImplOptions.NoInlining)]
 		public OdsInfoType1 ()
 		{
 		}
@@ -59,7 +56,6 @@ namespace Solveza.AuthoringDBFile.AssetBlock
 		[XmlIgnore]
 		public string MenuPNGFileName;
 
-		[MethodImpl (MethodImplOptions.NoInlining)]
 		public StillImageAsset ()
 		{
 			EncodeType = 13;
@@ -67,7 +63,6 @@ namespace Solveza.AuthoringDBFile.AssetBlock
 			Hash = "";
 		}
 
-		[MethodImpl (MethodImplOptions.NoInlining)]
 		public StillImageAsset (int ID)
 		{
 			EncodeType = 13;
@@ -76,7 +71,6 @@ namespace Solveza.AuthoringDBFile.AssetBlock
 			Hash = "";
 		}
 
-		[MethodImpl (MethodImplOptions.NoInlining)]
 		public StillImageAsset GetCopy ()
 		{
 			// MemberwiseClone is shallow. Without the rebuild below, the copy and the original

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using System.Runtime.CompilerServices;
 
 namespace Solveza.AuthoringDBFile.AssetBlock
 {
@@ -11,7 +10,6 @@ namespace Solveza.AuthoringDBFile.AssetBlock
 		public int SubFrameSize;
 		public int SubAcmod;
 		public int SubChannelMap;
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public SubStreamInfoType() 
 		{
 		}

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 
 namespace Solveza.AuthoringDBFile.AssetBlock
@@ -64,7 +63,6 @@ namespace Solveza.AuthoringDBFile.AssetBlock
 		[XmlIgnore]
 		public int		m_PID;							// パイプID
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public TextSTAsset()
 		{
 		}

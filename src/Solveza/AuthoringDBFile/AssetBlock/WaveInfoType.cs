@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using System.Runtime.CompilerServices;
 
 namespace Solveza.AuthoringDBFile.AssetBlock
 {
@@ -10,7 +9,6 @@ namespace Solveza.AuthoringDBFile.AssetBlock
 	{
 		public int BitsPerSample;
 		public int ChannelAssignment;
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public WaveInfoType() 
 		{
 		}

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using System.Runtime.CompilerServices;
 
 namespace Solveza.AuthoringDBFile.PGIGTextSTBlock
 {
@@ -10,7 +9,6 @@ namespace Solveza.AuthoringDBFile.PGIGTextSTBlock
 	{
 		[XmlElement("DialogRegion")]
 		public DialogRegionType[] DialogRegion;
-		[MethodImpl(MethodImplOptions.NoInlining)]	
 		public void Connect(int regionSubtitleID)
 		{
 			if(DialogRegion == null)
@@ -21,7 +19,6 @@ namespace Solveza.AuthoringDBFile.PGIGTextSTBlock
 			// Only the final region is linked; a null or empty array makes Connect do nothing.
 			DialogRegion[DialogRegion.Length-1].RegionSubtitleIDRef = regionSubtitleID;
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DialogRegion_BlockType() 
 		{
 		}

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using System.Runtime.CompilerServices;
 
 namespace Solveza.AuthoringDBFile.PGIGTextSTBlock
 {
@@ -28,7 +27,6 @@ namespace Solveza.AuthoringDBFile.PGIGTextSTBlock
 		public DialogPresentation_BlockType DialogPresentation_Block;
 		public DialogRegion_BlockType DialogRegion_Block;
 		public RegionSubtitle_BlockType RegionSubtitle_Block;
-		[MethodImpl(MethodImplOptions.NoInlining)]		
 		public PGIGTextST_BlockType()
 		{
 			// Sixteen of the twenty blocks get empty instances here. IGEpoch, TextSTPalette,
