@@ -7,17 +7,13 @@ internal static class CommandParser {
     public static Int32 GetRegisterNumber(Int64 Operand) {
         // Keeps the low 12 bits of the operand as the register number (0 to 4095). For example,
         // 0x80000005 gives 5.
-        Int32 RegNum = (Int32)(Operand & 4095);
-
-        return RegNum;
+        return (Int32)(Operand & 4095);
     }
 
     public static Int32 GetRegFlag(Int64 Operand) {
         // Bit 31 picks the register file: 0 means a general purpose register and 1 means a
         // playback setting register. For example, 0x80000005 gives 1.
-        Int32 RegFlag = (Int32)((Operand>>31) & 1);
-
-        return RegFlag;
+        return (Int32)((Operand>>31) & 1);
     }
 
     /// <summary>

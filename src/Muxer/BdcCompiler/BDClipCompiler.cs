@@ -118,7 +118,7 @@ namespace Muxer.BdcCompiler
 									{
 										// Jumps to just before the newline so the loop lands on it
 										// and the '\n' case still ends the line and counts it.
-										pos = value.IndexOf((char)10, pos + 2);
+										pos = value.IndexOf('\n', pos + 2);
 										if (pos == -1)
 											pos = value.Length - 1;
 										else
@@ -169,7 +169,7 @@ namespace Muxer.BdcCompiler
 
 							canBeLabel = false;
 						}
-						if (value[pos] == (char)10)
+						if (value[pos] == '\n')
 						{
 							// A line that held only labels keeps canBeLabel true, so its labels
 							// attach to the next command line instead of starting a new entry.

@@ -155,11 +155,11 @@ namespace Muxer.BdcCompiler
                 // checks.
                 if (IsRegister(Arguments[0].Text))
                 {
-                    m_DestinationArgument = (uint)StrToRegister(Arguments[0].Text);
+                    m_DestinationArgument = StrToRegister(Arguments[0].Text);
                 }
                 else
                 {
-                    m_DestinationArgument = (uint)StrToUint(Arguments[0].Text);
+                    m_DestinationArgument = StrToUint(Arguments[0].Text);
                     // The flag is ORed into the command word, so the order of the two operand
                     // branches does not matter. Each one only adds its own bit.
                     m_CommandCode |= (uint)ImmediateOperationFlags.DestinationIsImmediate;
@@ -177,11 +177,11 @@ namespace Muxer.BdcCompiler
                     // number. Only an immediate sets SourceIsImmediate.
                     if (IsRegister(Arguments[1].Text))
                     {
-                        m_SourceArgument = (uint)StrToRegister(Arguments[1].Text);
+                        m_SourceArgument = StrToRegister(Arguments[1].Text);
                     }
                     else
                     {
-                        m_SourceArgument = (uint)StrToUint(Arguments[1].Text);
+                        m_SourceArgument = StrToUint(Arguments[1].Text);
                         m_CommandCode |= (uint)ImmediateOperationFlags.SourceIsImmediate;
                     }
                 }
@@ -228,11 +228,11 @@ namespace Muxer.BdcCompiler
 
                 if (IsRegister(Arguments[0].Text))
                 {
-                    m_DestinationArgument = (uint)StrToRegister(Arguments[0].Text);
+                    m_DestinationArgument = StrToRegister(Arguments[0].Text);
                 }
                 else
                 {
-                    m_DestinationArgument = (uint)StrToUint(Arguments[0].Text);
+                    m_DestinationArgument = StrToUint(Arguments[0].Text);
                     m_CommandCode |= (uint)ImmediateOperationFlags.DestinationIsImmediate;
                 }
 
@@ -252,11 +252,11 @@ namespace Muxer.BdcCompiler
 
                     if (IsRegister(Arguments[1].Text))
                     {
-                        m_SourceArgument = (uint)StrToRegister(Arguments[1].Text);
+                        m_SourceArgument = StrToRegister(Arguments[1].Text);
                     }
                     else
                     {
-                        m_SourceArgument = (uint)StrToUint(Arguments[1].Text);
+                        m_SourceArgument = StrToUint(Arguments[1].Text);
                         m_CommandCode |= (uint)ImmediateOperationFlags.SourceIsImmediate;
                     }
                 }
@@ -317,11 +317,11 @@ namespace Muxer.BdcCompiler
 
             if (IsRegister(Arguments[0].Text))
             {
-                m_DestinationArgument = (uint)StrToRegister(Arguments[0].Text);
+                m_DestinationArgument = StrToRegister(Arguments[0].Text);
             }
             else
             {
-                m_DestinationArgument = (uint)StrToUint(Arguments[0].Text);
+                m_DestinationArgument = StrToUint(Arguments[0].Text);
                 m_CommandCode |= (uint)ImmediateOperationFlags.DestinationIsImmediate;
             }
 
@@ -333,11 +333,11 @@ namespace Muxer.BdcCompiler
 
             if (IsRegister(Arguments[1].Text))
             {
-                m_SourceArgument = (uint)StrToRegister(Arguments[1].Text);
+                m_SourceArgument = StrToRegister(Arguments[1].Text);
             }
             else
             {
-                m_SourceArgument = (uint)StrToUint(Arguments[1].Text);
+                m_SourceArgument = StrToUint(Arguments[1].Text);
                 // An immediate step of zero is rejected. A register step is accepted without a
                 // value check because its contents are only known at run time.
                 if (m_SourceArgument == 0)

@@ -73,11 +73,10 @@ namespace Muxer.TransportStream
 
 		public override MoviePlayListFileMPLSPlayListPlayItemSTN_tableStream_attributes GetPlayListStreamAttributes()
 		{
-			MoviePlayListFileMPLSPlayListPlayItemSTN_tableStream_attributes result = new MoviePlayListFileMPLSPlayListPlayItemSTN_tableStream_attributes
+			return new MoviePlayListFileMPLSPlayListPlayItemSTN_tableStream_attributes
 			{
 				stream_coding_type = StreamCodingType
 			};
-			return result;
 		}
 
 		public MoviePlayListFileMPLSPlayListPlayItemSTN_tableStream_attributes GetPlayListStreamAttributes(string language_code)
@@ -91,8 +90,7 @@ namespace Muxer.TransportStream
 
 		protected override HDMV_descriptor[] GetHDMVDescriptors()
 		{
-			HDMV_descriptor[] result = new HDMV_descriptor[0];
-			return result;
+			return new HDMV_descriptor[0];
 		}
 	}
 }

@@ -33,7 +33,6 @@ namespace Muxer.TransportStream
         {
             PTS = -1;
             frameSize = nextMomItem.size;
-            Int64 datapos_fix = 0;
             if (nextMomItem.IsLastLine)
             {
                 // The last line carries no payload, so it only closes out the stream with the
@@ -42,20 +41,18 @@ namespace Muxer.TransportStream
                 mms.Close();
                 return null;
             }
-            datapos_fix = nextMomItem.size;
             PTS = isMain ? nextMomItem.pts + PTS_DTS_offset : -1;
-				// The PES header uses stream id 0xFD with the PTS and payload size; the same
-				// offset PTS also goes to LastPacket, so a change here must match there.
-				PES_packet PES_packet_ = new PES_packet(0xfd, (UInt32)(nextMomItem.pts + PTS_DTS_offset), 0, false, (int)datapos_fix, 0x71);
-            byte[] PES_packetArr = PES_packet_.ToArray();
+            // The PES header uses stream id 0xFD with the PTS and payload size; the same
+            // offset PTS also goes to LastPacket, so a change here must match there.
+            byte[] PES_packetArr = new PES_packet(0xfd, (UInt32)(nextMomItem.pts + PTS_DTS_offset), 0, false, (int)frameSize, 0x71).ToArray();
             int PES_packetArrLen = PES_packetArr.Length;
-            // The buffer holds the PES header followed by exactly one frame; for a 20-byte header
-            // and 768-byte frame it is 788 bytes.
-            byte[] dataEx = new byte[PES_packetArrLen + datapos_fix];
+            // The buffer holds the PES header followed by exactly one frame; for a 17-byte header
+            // and 768-byte frame it is 785 bytes.
+            byte[] dataEx = new byte[PES_packetArrLen + frameSize];
             Array.Copy(PES_packetArr, dataEx, PES_packetArrLen);
             // The frame is read straight after the header, and the position advances by the bytes
             // actually read.
-            m_InFilePosition += mms.Read(dataEx, PES_packetArrLen, (int)datapos_fix);
+            m_InFilePosition += mms.Read(dataEx, PES_packetArrLen, (int)frameSize);
             return dataEx;
         }
         public override streams_in_ps GetClipInfo_streams_in_ps()

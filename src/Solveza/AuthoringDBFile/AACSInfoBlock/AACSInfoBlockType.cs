@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using DVDtoBD.Utils;
 
@@ -19,8 +18,7 @@ namespace Solveza.AuthoringDBFile.AACSInfoBlock
         /// </summary>
         public void Add(int clipID)
         {
-            Boolean temp0 = !ArrayUtils.IsInList(ClipID, clipID);
-            if (temp0)
+            if (!ArrayUtils.IsInList(ClipID, clipID))
             {
                 ArrayUtils.AddToList(ref ClipID, clipID);
             }

@@ -75,16 +75,16 @@ namespace Solveza.AuthoringDBFile.AssetBlock
 		{
 			// MemberwiseClone is shallow. Without the rebuild below, the copy and the original
 			// would share one OdsInfo, and changing the copy's offsets would change the original.
-			StillImageAsset stillImageAsset1 = (StillImageAsset) MemberwiseClone ();
-			if ((stillImageAsset1.OdsInfo != null)) {
+			StillImageAsset copy = (StillImageAsset) MemberwiseClone ();
+			if (copy.OdsInfo != null) {
 				// The copy is always a plain OdsInfoType, even if the source is an OdsInfoType1.
 				// Only the base int OrigImageID is carried over.
-				stillImageAsset1.OdsInfo = new OdsInfoType ();
-				stillImageAsset1.OdsInfo.DataOffset = this.OdsInfo.DataOffset;
-				stillImageAsset1.OdsInfo.DataLength = this.OdsInfo.DataLength;
-				stillImageAsset1.OdsInfo.OrigImageID = this.OdsInfo.OrigImageID;
+				copy.OdsInfo = new OdsInfoType ();
+				copy.OdsInfo.DataOffset = this.OdsInfo.DataOffset;
+				copy.OdsInfo.DataLength = this.OdsInfo.DataLength;
+				copy.OdsInfo.OrigImageID = this.OdsInfo.OrigImageID;
 			}
-			return stillImageAsset1;
+			return copy;
 		}
 	}
 }
