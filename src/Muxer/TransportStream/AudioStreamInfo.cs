@@ -19,7 +19,7 @@ namespace Muxer.TransportStream
         /// <summary>
         /// Reads the audio settings; the media streams call it once from their constructors.
         /// </summary>
-        public void AudioStreamInfo_()
+        public void ReadAudioSettings()
         {
             audio_presentation_type = mes.GetSetting("audio_presentation_type");
             sampling_frequency = mes.GetSetting("sampling_frequency");

@@ -26,7 +26,7 @@ namespace Muxer.TransportStream
 
 		public DtsMediaStream (UInt32 presentationStartTime, MediaStreamInfo mediaStreamInfo, bool isPrimary, ClipItem clipItem, byte streamNumber) : base (presentationStartTime, mediaStreamInfo, isPrimary, clipItem, streamNumber)
 		{
-            ((AudioStreamInfo)mediaStreamInfo).AudioStreamInfo_();
+            ((AudioStreamInfo)mediaStreamInfo).ReadAudioSettings();
 		}
 
         #region implemented abstract members of MediaStream
